@@ -15,7 +15,7 @@ namespace CSRegisterHotkey
         public NativeWindowHelper(Action<int> hotKeyPressed)
         {
             this.hotKeyPressed = hotKeyPressed;
-            CreateHandle(new CreateParams());
+            CreateHandle(new CreateParams { Caption = string.Empty });
         }
 
         protected override void WndProc(ref Message m)

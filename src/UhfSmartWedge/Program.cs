@@ -2,7 +2,7 @@ using UhfSmartWedge.ViewModels;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Views;
 using log4net.Config;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using System;
 using System.Configuration;
 using System.IO;
