@@ -92,7 +92,15 @@ namespace CSRegisterHotkey
             }
 
             keys.Clear();
-            window.DestroyHandle();
+            // Mono cannot destroy the handle of a window that is no control's, so there it is let go.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                window.DestroyHandle();
+            }
+            else
+            {
+                window.ReleaseHandle();
+            }
         }
 
         private void OnHotKey(int id)

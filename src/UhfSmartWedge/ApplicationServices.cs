@@ -155,6 +155,8 @@ namespace UhfSmartWedge
       container.GetInstance<BarcodeTransform>();
       container.GetInstance<InventoryTransform>();
       container.GetInstance<ReadTransponderTransform>();
+      // The error view model listens from the start, so an error connecting at startup is shown.
+      container.GetInstance<ApplicationErrorViewModel>();
     }
 
     /// <summary>

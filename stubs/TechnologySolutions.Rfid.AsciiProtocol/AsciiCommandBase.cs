@@ -68,7 +68,7 @@ namespace TechnologySolutions.Rfid.AsciiProtocol
         {
             if (!Response.IsComplete)
             {
-                throw new AsciiCommandException(this, "No response to " + LastCommandLine);
+                throw new AsciiCommandException(this, "No response to " + (LastCommandLine ?? CommandName));
             }
         }
 

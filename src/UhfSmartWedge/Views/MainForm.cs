@@ -2,6 +2,7 @@ namespace UhfSmartWedge.Views
 {
     using System;
     using System.ComponentModel;
+    using System.Configuration;
     using System.Drawing;
     using System.Windows.Forms;
     using CSRegisterHotkey;
@@ -88,12 +89,14 @@ namespace UhfSmartWedge.Views
                 }
             }
 
-            settings.SettingsSaving += (sender, e) =>
+            SettingsSavingEventHandler keepKeys = (sender, e) =>
             {
                 settings.SinglePressKeyValue = this.KeyValueOf("SinglePress");
                 settings.DoublePressKeyValue = this.KeyValueOf("DoublePress");
                 settings.ResetCacheKeyValue = this.KeyValueOf("ResetCache");
             };
+            settings.SettingsSaving += keepKeys;
+            this.FormClosed += (sender, e) => settings.SettingsSaving -= keepKeys;
 
             ISingleActionTrigger trigger = SimpleIoc.Default.GetInstance<ISingleActionTrigger>();
             this.hotKeyRegistrar.Pressed += (sender, e) =>

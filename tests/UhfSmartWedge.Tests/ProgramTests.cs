@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GalaSoft.MvvmLight.Views;
+using TechnologySolutions.Windows.Forms;
+using UhfSmartWedge.ViewModels;
+using UhfSmartWedge.Views;
+using Xunit;
+
+namespace UhfSmartWedge.Tests
+{
+    /// <summary>
+    /// The program's windows as Program.Main opens them, under Xvfb, connected to the reader stand-in.
+    /// </summary>
+    public class ProgramTests : IDisposable
+    {
+        private readonly ReaderStandIn reader = new ReaderStandIn();
+        private readonly Program program = new Program();
+        private MainForm window;
+
+        public void Dispose()
+        {
+            if (window != null)
+            {
+                MenuItem(window, "exitToolStripMenuItem").PerformClick();
+            }
+
+            program.Dispose();
+            reader.Dispose();
+        }
+
+        [Fact]
+        public void TheMainWindowListsThePortConnectedAndTogglesTheVirtualTrigger()
+        {
+            program.Connect(reader.PortName);
+            OpenMainWindow();
+
+            ToolStripItem port = MenuItem(window, "connectToolStripMenuItem").DropDownItems.Cast<ToolStripMenuItem>().Single(item => item.Text == reader.PortName);
+            Assert.True(((ToolStripMenuItem)port).Checked);
+
+            ToolStripMenuItem trigger = MenuItem(window, "virtualTriggerToolStripMenuItem");
+            trigger.PerformClick();
+            Assert.True(trigger.Checked);
+            Assert.True(program.Settings.IsTriggerEnabled);
+            trigger.PerformClick();
+            Assert.False(trigger.Checked);
+        }
+
+        [Fact]
+        public void TheSettingsDialogIsFilledFromTheSettingsAndOkSavesThem()
+        {
+            program.Settings.BarcodeSingleHeader = "H";
+            program.Settings.TriggerInterval = 7;
+            OpenMainWindow();
+
+            using (SettingsForm settings = new SettingsForm())
+            {
+                settings.Show();
+                Assert.Equal(7, ((NumericUpDown)Find(settings, "intervalNumericUpDown")).Value);
+                TextBox header = (TextBox)Find(settings, "barcodeSingleHeaderTextBox");
+                Assert.Equal("H", header.Text);
+                header.Text = "J";
+                ((Button)Find(settings, "okButton")).PerformClick();
+            }
+
+            program.Settings.Reload();
+            Assert.Equal("J", program.Settings.BarcodeSingleHeader);
+        }
+
+        [Fact]
+        public void AboutShowsTheProductAndOkClosesIt()
+        {
+            OpenMainWindow();
+            string shown = null;
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                AboutBoxForm about = Application.OpenForms.OfType<AboutBoxForm>().SingleOrDefault();
+                if (about != null)
+                {
+                    timer.Stop();
+                    shown = Find(about, "productLabel").Text;
+                    ((Button)Find(about, "okButton")).PerformClick();
+                }
+            };
+            timer.Start();
+
+            MenuItem(window, "aboutToolStripMenuItem").PerformClick();
+
+            Assert.Equal("UHF Smart Wedge", shown);
+        }
+
+        [Fact]
+        public void AHotKeyRegisteredOnTheTriggerTabIsKeptAndPressesTheTrigger()
+        {
+            const Keys Key = Keys.Control | Keys.Alt | Keys.F10;
+            program.Connect(reader.PortName);
+            OpenMainWindow();
+
+            using (SettingsForm settings = new SettingsForm())
+            {
+                settings.Show();
+                ((TabControl)Find(settings, "tabControl1")).SelectedTab = (TabPage)Find(settings, "switchTabPage");
+                program.Get<SettingsViewModel>().SinglePressHotKey.KeyDown(null, new KeyEventArgs(Key));
+                ((Button)Find(settings, "singleHotKeyRegisterButton")).PerformClick();
+                ((Button)Find(settings, "okButton")).PerformClick();
+            }
+
+            Assert.Equal((int)Key, program.Settings.SinglePressKeyValue);
+            HotKeyRegistrarTests.SendHotKey(program.Get<IHotKeyRegistrar>(), "SinglePress");
+            Program.WaitUntil(() => program.Typed.Length > 0);
+            Assert.Equal(ReaderStandIn.Barcode + "{ENTER}", program.Typed);
+        }
+
+        [Fact]
+        public void TheTriggerStatusShowsEachPress()
+        {
+            List<string> statuses = new List<string>();
+            program.Get<TriggerStateViewModel>().PropertyChanged += (sender, e) => statuses.Add(program.Get<TriggerStateViewModel>().TriggerStatus);
+            program.Connect(reader.PortName);
+
+            reader.Press("double");
+            Program.WaitUntil(() => statuses.Count == 2);
+
+            Assert.Equal(new[] { "Trigger: Double pressed", "Trigger: Released" }, statuses);
+        }
+
+        [Fact]
+        public void TheWedgeTypesIntoTheFocusedWindow()
+        {
+            program.Connect(reader.PortName);
+            OpenMainWindow();
+            using (Form focused = new Form())
+            {
+                TextBox text = new TextBox { Multiline = true, Dock = DockStyle.Fill };
+                focused.Controls.Add(text);
+                focused.Show();
+                focused.Activate();
+                text.Focus();
+
+                reader.Press("single");
+                Program.WaitUntil(() => text.Text.Length > 0);
+
+                Assert.Equal(ReaderStandIn.Barcode + "\n", text.Text.Replace("\r", string.Empty));
+            }
+        }
+
+        [Fact]
+        public void TheClipboardRoutePastesTheTextAndPutsTheClipboardBack()
+        {
+            program.Settings.IsWedgeViaClipboard = true;
+            program.Connect(reader.PortName);
+            OpenMainWindow();
+            Clipboard.SetText("earlier");
+            using (Form focused = new Form())
+            {
+                TextBox text = new TextBox { Multiline = true, Dock = DockStyle.Fill };
+                focused.Controls.Add(text);
+                focused.Show();
+                focused.Activate();
+                text.Focus();
+
+                reader.Press("single");
+                Program.WaitUntil(() => text.Text.Length > 0);
+
+                Assert.Equal(ReaderStandIn.Barcode + "\n", text.Text.Replace("\r", string.Empty));
+                Assert.Equal("earlier", Clipboard.GetText());
+            }
+        }
+
+        private static ToolStripMenuItem MenuItem(Form form, string name)
+        {
+            return form.MainMenuStrip.Items.Cast<ToolStripMenuItem>().Single(item => item.Name == name);
+        }
+
+        private static Control Find(Form form, string name)
+        {
+            return form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Opens the main window as Program.Main does.
+        /// </summary>
+        private void OpenMainWindow()
+        {
+            FormsNavigator navigator = (FormsNavigator)program.Get<INavigationService>();
+            navigator.NavigateTo(typeof(MainViewModel).FullName);
+            window = (MainForm)navigator.ActiveView;
+            window.Show();
+            Application.DoEvents();
+        }
+    }
+}
