@@ -180,7 +180,7 @@ namespace UhfSmartWedge
 
     private static IReaderConfiguration CreateReaderConfiguration(ISimpleIoc container)
     {
-      // The switch press actions, carrier powers and read parameters are bound to settings, so
+      // The switch press actions, alerts, carrier powers and read parameters are bound to settings, so
       // edits reach the reader configuration as they are made.
       ReaderConfiguration configuration = new ReaderConfiguration(container.GetInstance<IReaderCommand>(), container.GetInstance<IReaderState>());
 
@@ -188,8 +188,12 @@ namespace UhfSmartWedge
       PropertyBindings.Add<ISwitchActionSettings, ReaderConfiguration, SwitchAction>(configuration, x => x.DoublePress, switchSettings, y => y.SwitchDoublePressAction);
       PropertyBindings.Add<ISwitchActionSettings, ReaderConfiguration, SwitchAction>(configuration, x => x.SinglePress, switchSettings, y => y.SwitchSinglePressAction);
 
+      IBarcodeSettings barcodeSettings = container.GetInstance<IBarcodeSettings>();
+      PropertyBindings.Add<IBarcodeSettings, ReaderConfiguration, bool>(configuration, x => x.BarcodeAlert, barcodeSettings, y => y.BarcodeAlert);
+
       IInventorySettings inventorySettings = container.GetInstance<IInventorySettings>();
       PropertyBindings.Add<IInventorySettings, ReaderConfiguration, int>(configuration, x => x.InventoryCarrierPower, inventorySettings, y => y.InventoryCarrierPower);
+      PropertyBindings.Add<IInventorySettings, ReaderConfiguration, bool>(configuration, x => x.InventoryAlert, inventorySettings, y => y.InventoryAlert);
 
       IReadTransponderSettings readSettings = container.GetInstance<IReadTransponderSettings>();
       PropertyBindings.Add<IReadTransponderSettings, ReaderConfiguration, string>(configuration, x => x.ReadAccessPassword, readSettings, y => y.ReadAccessPassword);
@@ -197,6 +201,7 @@ namespace UhfSmartWedge
       PropertyBindings.Add<IReadTransponderSettings, ReaderConfiguration, Databank>(configuration, x => x.ReadMemoryBank, readSettings, y => y.ReadMemoryBank);
       PropertyBindings.Add<IReadTransponderSettings, ReaderConfiguration, int>(configuration, x => x.ReadOffset, readSettings, y => y.ReadOffset);
       PropertyBindings.Add<IReadTransponderSettings, ReaderConfiguration, int>(configuration, x => x.ReadCarrierPower, readSettings, y => y.ReadCarrierPower);
+      PropertyBindings.Add<IReadTransponderSettings, ReaderConfiguration, bool>(configuration, x => x.ReadAlert, readSettings, y => y.ReadAlert);
 
       return configuration;
     }

@@ -69,7 +69,7 @@ namespace UhfSmartWedge.Tests
         }
 
         [Fact]
-        public void ABoundSettingIsFollowedByTheTransformAndTheDuplicateCheck()
+        public void ABoundSettingIsFollowedByTheTransformTheDuplicateCheckAndTheReader()
         {
             using (Program program = new Program())
             {
@@ -78,10 +78,12 @@ namespace UhfSmartWedge.Tests
 
                 program.Settings.BarcodeDoubleHeader = "changed";
                 program.Settings.DuplicateRemovalMode = DuplicateMode.UntilReset;
+                program.Settings.ReadAlert = false;
 
                 Assert.Equal("changed", transform.Barcode.DoublePress.Header);
                 Assert.Equal("{ENTER}", transform.Barcode.DoublePress.Terminator);
                 Assert.Equal(DuplicateMode.UntilReset, check.Mode);
+                Assert.False(program.Get<IReaderConfiguration>().ReadAlert);
             }
         }
 
