@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
@@ -20,7 +22,12 @@ namespace UhfSmartWedge.Tests
 
         public Program()
         {
-            Properties.Settings.Default.Reset();
+            // Every setting back to its default (Mono's Reset leaves them as they were saved).
+            foreach (SettingsProperty setting in Settings.Properties)
+            {
+                Settings[setting.Name] = TypeDescriptor.GetConverter(setting.PropertyType).ConvertFromInvariantString((string)setting.DefaultValue);
+            }
+
             services.RegisterServices();
             Get<IWedgeService>().Send += (sender, e) =>
             {

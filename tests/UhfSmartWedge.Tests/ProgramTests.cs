@@ -129,44 +129,17 @@ namespace UhfSmartWedge.Tests
         [Fact]
         public void TheWedgeTypesIntoTheFocusedWindow()
         {
-            program.Connect(reader.PortName);
-            OpenMainWindow();
-            using (Form focused = new Form())
-            {
-                TextBox text = new TextBox { Multiline = true, Dock = DockStyle.Fill };
-                focused.Controls.Add(text);
-                focused.Show();
-                focused.Activate();
-                text.Focus();
-
-                reader.Press("single");
-                Program.WaitUntil(() => text.Text.Length > 0);
-
-                Assert.Equal(ReaderStandIn.Barcode + "\n", text.Text.Replace("\r", string.Empty));
-            }
+            Assert.Equal(ReaderStandIn.Barcode + "\n", TypedIntoAFocusedWindow());
         }
 
         [Fact]
         public void TheClipboardRoutePastesTheTextAndPutsTheClipboardBack()
         {
             program.Settings.IsWedgeViaClipboard = true;
-            program.Connect(reader.PortName);
-            OpenMainWindow();
             Clipboard.SetText("earlier");
-            using (Form focused = new Form())
-            {
-                TextBox text = new TextBox { Multiline = true, Dock = DockStyle.Fill };
-                focused.Controls.Add(text);
-                focused.Show();
-                focused.Activate();
-                text.Focus();
 
-                reader.Press("single");
-                Program.WaitUntil(() => text.Text.Length > 0);
-
-                Assert.Equal(ReaderStandIn.Barcode + "\n", text.Text.Replace("\r", string.Empty));
-                Assert.Equal("earlier", Clipboard.GetText());
-            }
+            Assert.Equal(ReaderStandIn.Barcode + "\n", TypedIntoAFocusedWindow());
+            Assert.Equal("earlier", Clipboard.GetText());
         }
 
         private static ToolStripMenuItem MenuItem(Form form, string name)
@@ -177,6 +150,28 @@ namespace UhfSmartWedge.Tests
         private static Control Find(Form form, string name)
         {
             return form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Connects, opens the main window, then presses the trigger while another window has the
+        /// focus; returns what was typed into it.
+        /// </summary>
+        private string TypedIntoAFocusedWindow()
+        {
+            program.Connect(reader.PortName);
+            OpenMainWindow();
+            using (Form focused = new Form())
+            {
+                TextBox text = new TextBox { Multiline = true, Dock = DockStyle.Fill };
+                focused.Controls.Add(text);
+                focused.Show();
+                focused.Activate();
+                Program.WaitUntil(() => Form.ActiveForm == focused && text.Focus());
+
+                reader.Press("single");
+                Program.WaitUntil(() => text.Text.Length > 0 && program.Get<WedgeViewModel>().LastSent != null);
+                return text.Text.Replace("\r", string.Empty);
+            }
         }
 
         /// <summary>
