@@ -16,20 +16,15 @@ namespace TechnologySolutions.Rfid.AsciiProtocol
     /// </summary>
     public class AsciiCommander
     {
+        /// <summary>
+        /// How long a synchronous command waits for its OK: or ER: line.
+        /// </summary>
+        private static readonly TimeSpan ResponseTimeout = TimeSpan.FromSeconds(5);
+
         private readonly List<IAsciiCommandResponder> responders = new List<IAsciiCommandResponder>();
         private readonly SynchronousResponder synchronousResponder = new SynchronousResponder();
         private readonly object executeLock = new object();
         private Stream stream;
-
-        /// <summary>
-        /// Gets or sets how long a synchronous command waits for its OK: or ER: line.
-        /// </summary>
-        public TimeSpan ResponseTimeout { get; set; } = TimeSpan.FromSeconds(5);
-
-        public bool IsConnected
-        {
-            get { return stream != null; }
-        }
 
         public void AddResponder(IAsciiCommandResponder responder)
         {

@@ -1,5 +1,4 @@
 using System;
-using GalaSoft.MvvmLight;
 using UhfSmartWedge.Entities;
 
 namespace UhfSmartWedge.ViewModels
@@ -7,38 +6,14 @@ namespace UhfSmartWedge.ViewModels
     /// <summary>
     /// Edits a copy of the <see cref="IInventorySettings"/>: changes reach them only through WriteValues.
     /// </summary>
-    public class InventorySettingsViewModel : ViewModelBase
+    public class InventorySettingsViewModel : CarrierPowerSettingsViewModel
     {
         private readonly IInventorySettings settings;
-        private int maximumCarrierPower;
-        private int carrierPower;
-        private bool useAlert;
 
         public InventorySettingsViewModel(IInventorySettings settings)
         {
             if (settings == null) throw new ArgumentNullException("settings");
             this.settings = settings;
-        }
-
-        /// <summary>
-        /// Gets or sets the reader's maximum output power, the most <see cref="CarrierPower"/> can be.
-        /// </summary>
-        public int MaximumCarrierPower
-        {
-            get { return maximumCarrierPower; }
-            set { Set("MaximumCarrierPower", ref maximumCarrierPower, value); }
-        }
-
-        public int CarrierPower
-        {
-            get { return carrierPower; }
-            set { Set("CarrierPower", ref carrierPower, value); }
-        }
-
-        public bool UseAlert
-        {
-            get { return useAlert; }
-            set { Set("UseAlert", ref useAlert, value); }
         }
 
         public void ReadValues()

@@ -1,5 +1,4 @@
 using System;
-using GalaSoft.MvvmLight;
 using TechnologySolutions.Rfid.AsciiProtocol;
 using UhfSmartWedge.Entities;
 
@@ -8,36 +7,18 @@ namespace UhfSmartWedge.ViewModels
     /// <summary>
     /// Edits a copy of the <see cref="IReadTransponderSettings"/>: changes reach them only through WriteValues.
     /// </summary>
-    public class ReadTransponderSettingsViewModel : ViewModelBase
+    public class ReadTransponderSettingsViewModel : CarrierPowerSettingsViewModel
     {
         private readonly IReadTransponderSettings settings;
-        private int maximumCarrierPower;
-        private int carrierPower;
         private string accessPassword;
         private int count;
         private Databank memoryBank;
         private int offset;
-        private bool useAlert;
 
         public ReadTransponderSettingsViewModel(IReadTransponderSettings settings)
         {
             if (settings == null) throw new ArgumentNullException("settings");
             this.settings = settings;
-        }
-
-        /// <summary>
-        /// Gets or sets the reader's maximum output power, the most <see cref="CarrierPower"/> can be.
-        /// </summary>
-        public int MaximumCarrierPower
-        {
-            get { return maximumCarrierPower; }
-            set { Set("MaximumCarrierPower", ref maximumCarrierPower, value); }
-        }
-
-        public int CarrierPower
-        {
-            get { return carrierPower; }
-            set { Set("CarrierPower", ref carrierPower, value); }
         }
 
         public string AccessPassword
@@ -73,12 +54,6 @@ namespace UhfSmartWedge.ViewModels
         {
             get { return offset; }
             set { Set("Offset", ref offset, value); }
-        }
-
-        public bool UseAlert
-        {
-            get { return useAlert; }
-            set { Set("UseAlert", ref useAlert, value); }
         }
 
         public void ReadValues()

@@ -10,7 +10,6 @@ namespace TechnologySolutions.Windows.Forms
     {
         protected CommandBinder(ICommand command, Action<bool> setEnabled, Action<EventHandler> addClick)
         {
-            Command = command;
             if (command != null)
             {
                 addClick((sender, e) => command.Execute(null));
@@ -18,7 +17,5 @@ namespace TechnologySolutions.Windows.Forms
                 setEnabled(command.CanExecute(null));
             }
         }
-
-        public ICommand Command { get; private set; }
     }
 }
