@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GalaSoft.MvvmLight.Views;
@@ -66,6 +67,26 @@ namespace UhfSmartWedge.Tests
 
             program.Settings.Reload();
             Assert.Equal("J", program.Settings.BarcodeSingleHeader);
+        }
+
+        [Fact]
+        public void SettingsLeftAtTheirDefaultsReadBackAsTheirDefaultsOnceSaved()
+        {
+            // From no saved settings file, and not through the harness, which assigns every setting.
+            string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (string file in Directory.GetFiles(folder, "user.config", SearchOption.AllDirectories))
+            {
+                if (Path.GetFileName(Path.GetDirectoryName(file)).StartsWith(GetType().Assembly.GetName().Name + "_"))
+                {
+                    File.Delete(file);
+                }
+            }
+
+            Properties.Settings settings = new Properties.Settings();
+            settings.ConnectionName = reader.PortName;
+            settings.Save();
+
+            Assert.Equal("{ENTER}", new Properties.Settings().BarcodeSingleTerminator);
         }
 
         [Fact]
