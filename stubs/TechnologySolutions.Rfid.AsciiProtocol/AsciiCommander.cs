@@ -1,6 +1,7 @@
 // Stand-in for the reader maker's SDK (TechnologySolutions.Rfid.AsciiProtocol), which no registry
 // serves: the members the program calls, speaking the reader's ASCII line protocol over a serial
-// device opened by name.
+// device opened by name. A device opened as a file stays open, with its one reading thread, for the
+// life of the process, since a read blocked on a pty is not released when its stream is disposed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,6 +21,11 @@ namespace TechnologySolutions.Rfid.AsciiProtocol
         /// How long a synchronous command waits for its OK: or ER: line.
         /// </summary>
         private static readonly TimeSpan ResponseTimeout = TimeSpan.FromSeconds(5);
+
+        /// <summary>
+        /// The devices opened as files, by path: a later Connect to the same path takes one up again.
+        /// </summary>
+        private static readonly Dictionary<string, Device> devices = new Dictionary<string, Device>();
 
         private readonly List<IAsciiCommandResponder> responders = new List<IAsciiCommandResponder>();
         private readonly SynchronousResponder synchronousResponder = new SynchronousResponder();
@@ -46,26 +52,41 @@ namespace TechnologySolutions.Rfid.AsciiProtocol
         public void Connect(string portName)
         {
             Disconnect();
-            Stream opened;
             if (portName.StartsWith("/", StringComparison.Ordinal))
             {
-                opened = new FileStream(portName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+                Device device;
+                lock (devices)
+                {
+                    if (!devices.TryGetValue(portName, out device))
+                    {
+                        device = new Device { Stream = new FileStream(portName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1) };
+                        devices.Add(portName, device);
+                        StartReading(portName, device);
+                    }
+                }
+
+                device.Holder = this;
+                stream = device.Stream;
             }
             else
             {
                 SerialPort port = new SerialPort(portName, 115200);
                 port.Open();
-                opened = port.BaseStream;
+                stream = port.BaseStream;
+                StartReading(portName, new Device { Stream = port.BaseStream, Holder = this });
             }
-
-            stream = opened;
-            new Thread(() => ReadLines(opened)) { IsBackground = true, Name = "Reader " + portName }.Start();
         }
 
+        /// <summary>
+        /// Lets go of the reader: a serial port is closed, a device opened as a file stays open.
+        /// </summary>
         public void Disconnect()
         {
             Stream closing = Interlocked.Exchange(ref stream, null);
-            closing?.Dispose();
+            if (!(closing is FileStream))
+            {
+                closing?.Dispose();
+            }
         }
 
         /// <summary>
@@ -102,21 +123,36 @@ namespace TechnologySolutions.Rfid.AsciiProtocol
             }
         }
 
-        private void ReadLines(Stream source)
+        /// <summary>
+        /// Reads the lines of the port on a thread of its own, and hands each to the commander that
+        /// holds the port as it arrives; while none does, the line is dropped.
+        /// </summary>
+        private static void StartReading(string portName, Device device)
         {
+            new Thread(() => ReadLines(portName, device)) { IsBackground = true, Name = "Reader " + portName }.Start();
+        }
+
+        private static void ReadLines(string portName, Device device)
+        {
+            Stream source = device.Stream;
             byte[] buffer = new byte[256];
             StringBuilder line = new StringBuilder();
             try
             {
                 int count;
-                while ((count = source.Read(buffer, 0, buffer.Length)) > 0 && stream == source)
+                while ((count = source.Read(buffer, 0, buffer.Length)) > 0)
                 {
                     for (int index = 0; index < count; index++)
                     {
                         char letter = (char)buffer[index];
                         if (letter == '\n')
                         {
-                            Dispatch(line.ToString().TrimEnd('\r'));
+                            AsciiCommander commander = device.Holder;
+                            if (commander != null && commander.stream == source)
+                            {
+                                commander.Dispatch(line.ToString().TrimEnd('\r'));
+                            }
+
                             line.Clear();
                         }
                         else
@@ -133,8 +169,22 @@ namespace TechnologySolutions.Rfid.AsciiProtocol
             {
             }
 
-            // The reader went away: the connection is lost.
-            Interlocked.CompareExchange(ref stream, null, source);
+            // The reader went away: the connection is lost, and a later Connect opens the port anew.
+            lock (devices)
+            {
+                if (devices.TryGetValue(portName, out Device found) && found == device)
+                {
+                    devices.Remove(portName);
+                }
+            }
+
+            AsciiCommander lost = device.Holder;
+            if (lost != null)
+            {
+                Interlocked.CompareExchange(ref lost.stream, null, source);
+            }
+
+            source.Dispose();
         }
 
         private void Dispatch(string line)
@@ -151,6 +201,15 @@ namespace TechnologySolutions.Rfid.AsciiProtocol
                     break;
                 }
             }
+        }
+
+        /// <summary>
+        /// A port's stream, with the commander that holds it.
+        /// </summary>
+        private class Device
+        {
+            public Stream Stream;
+            public volatile AsciiCommander Holder;
         }
 
         /// <summary>

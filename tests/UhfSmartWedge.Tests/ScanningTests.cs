@@ -4,6 +4,7 @@ using System.Linq;
 using CSRegisterHotkey;
 using GalaSoft.MvvmLight.Ioc;
 using TechnologySolutions.AsciiProtocol.Services;
+using TechnologySolutions.AsciiProtocol.ViewModels;
 using TechnologySolutions.Rfid.AsciiProtocol;
 using TechnologySolutions.Windows.Forms;
 using UhfSmartWedge.Services;
@@ -45,6 +46,24 @@ namespace UhfSmartWedge.Tests
 
             Assert.False(program.Get<IReaderState>().IsConnected);
             Assert.Contains("/tmp/no-such-reader", program.Get<ApplicationErrorViewModel>().Messages);
+        }
+
+        [Fact]
+        public void ConnectingBackFromTheConnectMenuAfterAFailedConnectionReachesTheReader()
+        {
+            ConnectViewModel connect = program.Get<ConnectViewModel>();
+            foreach (string name in new[] { reader.PortName, "/tmp/no-such-reader" })
+            {
+                connect.ConnectionName = name;
+                connect.ConnectCommand.Execute(null);
+            }
+
+            connect.Connections.Single(command => command.Name == reader.PortName).Execute(null);
+
+            Assert.True(program.Get<IReaderState>().IsConnected);
+            Assert.Equal(27, program.Get<IReaderConfiguration>().MaximumCarrierPower);
+            string expected = ReaderStandIn.Barcode + "{ENTER}";
+            Assert.Equal(expected, program.TypedAfter(reader, "single", expected));
         }
 
         [Fact]
