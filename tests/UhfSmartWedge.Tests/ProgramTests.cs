@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GalaSoft.MvvmLight.Views;
+using TechnologySolutions.Rfid.AsciiProtocol;
 using TechnologySolutions.Windows.Forms;
 using UhfSmartWedge.ViewModels;
 using UhfSmartWedge.Views;
@@ -123,7 +124,13 @@ namespace UhfSmartWedge.Tests
             {
                 settings.Show();
                 ((TabControl)Find(settings, "tabControl1")).SelectedTab = (TabPage)Find(settings, "switchTabPage");
+                TextBox box = (TextBox)Find(settings, "singleHotKeyTextBox");
                 program.Get<SettingsViewModel>().SinglePressHotKey.KeyDown(null, new KeyEventArgs(Key));
+                Assert.Equal(Key.ToString(), box.Text);
+                ((Button)Find(settings, "singleHotKeyRegisterButton")).PerformClick();
+                Assert.False(box.Enabled);
+                ((Button)Find(settings, "singleHotKeyUnregisterButton")).PerformClick();
+                Assert.True(box.Enabled);
                 ((Button)Find(settings, "singleHotKeyRegisterButton")).PerformClick();
                 ((Button)Find(settings, "okButton")).PerformClick();
             }
@@ -150,7 +157,17 @@ namespace UhfSmartWedge.Tests
         [Fact]
         public void TheWedgeTypesIntoTheFocusedWindow()
         {
-            Assert.Equal(ReaderStandIn.Barcode + "\n", TypedIntoAFocusedWindow());
+            Assert.Equal(ReaderStandIn.Barcode + "\n", TypedIntoAFocusedWindow(ReaderStandIn.Barcode.Length + 1));
+        }
+
+        [Fact]
+        public void AnOutputInSeveralPartsIsTypedInOrderAndTheLastPartShowsAsSent()
+        {
+            program.Settings.SwitchSinglePressAction = SwitchAction.Inventory;
+            string expected = ReaderStandIn.FirstEpc + "\n" + ReaderStandIn.SecondEpc + "\n";
+
+            Assert.Equal(expected, TypedIntoAFocusedWindow(expected.Length));
+            Assert.Equal(ReaderStandIn.SecondEpc + "{ENTER}", program.Get<WedgeViewModel>().LastSent);
         }
 
         [Fact]
@@ -159,7 +176,7 @@ namespace UhfSmartWedge.Tests
             program.Settings.IsWedgeViaClipboard = true;
             Clipboard.SetText("earlier");
 
-            Assert.Equal(ReaderStandIn.Barcode + "\n", TypedIntoAFocusedWindow());
+            Assert.Equal(ReaderStandIn.Barcode + "\n", TypedIntoAFocusedWindow(ReaderStandIn.Barcode.Length + 1));
             Assert.Equal("earlier", Clipboard.GetText());
         }
 
@@ -175,9 +192,9 @@ namespace UhfSmartWedge.Tests
 
         /// <summary>
         /// Connects, opens the main window, then presses the trigger while another window has the
-        /// focus; returns what was typed into it.
+        /// focus; returns what was typed into it, once it is as long as expected.
         /// </summary>
-        private string TypedIntoAFocusedWindow()
+        private string TypedIntoAFocusedWindow(int length)
         {
             program.Connect(reader.PortName);
             OpenMainWindow();
@@ -190,7 +207,7 @@ namespace UhfSmartWedge.Tests
                 Program.WaitUntil(() => Form.ActiveForm == focused && text.Focus());
 
                 reader.Press("single");
-                Program.WaitUntil(() => text.Text.Length > 0 && program.Get<WedgeViewModel>().LastSent != null);
+                Program.WaitUntil(() => text.Text.Replace("\r", string.Empty).Length >= length);
                 return text.Text.Replace("\r", string.Empty);
             }
         }

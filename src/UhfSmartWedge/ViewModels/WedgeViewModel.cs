@@ -43,6 +43,9 @@ namespace UhfSmartWedge.ViewModels
 
             try
             {
+                // Set before typing: SendWait runs the typing of the texts posted after this one
+                // inside itself, and each of those sets its own text, so the last one is shown.
+                LastSent = text;
                 if (e.ViaClipboard)
                 {
                     IDataObject saved = Clipboard.GetDataObject();
@@ -57,8 +60,6 @@ namespace UhfSmartWedge.ViewModels
                 {
                     SendKeys.SendWait(text);
                 }
-
-                LastSent = text;
             }
             catch (ArgumentException error)
             {

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace TechnologySolutions.Windows.Forms
@@ -19,7 +20,23 @@ namespace TechnologySolutions.Windows.Forms
 
         public static void Bind(this Control control, string property, object source, string member)
         {
-            control.DataBindings.Add(property, source, member, true, DataSourceUpdateMode.OnPropertyChanged);
+            Binding binding = control.DataBindings.Add(property, source, member, true, DataSourceUpdateMode.OnPropertyChanged);
+
+            // Mono's binding does not follow the source's PropertyChanged into the control, so the
+            // control reads the member again each time it changes, until the control is disposed.
+            INotifyPropertyChanged notifying = source as INotifyPropertyChanged;
+            if (notifying != null)
+            {
+                PropertyChangedEventHandler follow = (sender, e) =>
+                {
+                    if (e.PropertyName == member)
+                    {
+                        binding.ReadValue();
+                    }
+                };
+                notifying.PropertyChanged += follow;
+                control.Disposed += (sender, e) => notifying.PropertyChanged -= follow;
+            }
         }
     }
 }
