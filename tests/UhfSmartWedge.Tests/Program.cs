@@ -28,14 +28,7 @@ namespace UhfSmartWedge.Tests
                 Settings[setting.Name] = TypeDescriptor.GetConverter(setting.PropertyType).ConvertFromInvariantString((string)setting.DefaultValue);
             }
 
-            services.RegisterServices();
-            Get<IWedgeService>().Send += (sender, e) =>
-            {
-                lock (sent)
-                {
-                    sent.Add(e.SendKeysText);
-                }
-            };
+            Start();
         }
 
         public Properties.Settings Settings
@@ -90,10 +83,31 @@ namespace UhfSmartWedge.Tests
             return Typed;
         }
 
+        /// <summary>
+        /// Stops and starts the services again from the settings as they are, as a new run would.
+        /// </summary>
+        public void Restart()
+        {
+            Dispose();
+            Start();
+        }
+
         public void Dispose()
         {
             ((IDisposable)Get<IReaderConnection>()).Dispose();
             services.Dispose();
+        }
+
+        private void Start()
+        {
+            services.RegisterServices();
+            Get<IWedgeService>().Send += (sender, e) =>
+            {
+                lock (sent)
+                {
+                    sent.Add(e.SendKeysText);
+                }
+            };
         }
     }
 }

@@ -116,7 +116,9 @@ namespace UhfSmartWedge.Tests
         [Fact]
         public void AHotKeyRegisteredOnTheTriggerTabIsKeptAndPressesTheTrigger()
         {
+            const Keys Saved = Keys.Control | Keys.Alt | Keys.F9;
             const Keys Key = Keys.Control | Keys.Alt | Keys.F10;
+            program.Settings.SinglePressKeyValue = (int)Saved;
             program.Connect(reader.PortName);
             OpenMainWindow();
 
@@ -125,13 +127,20 @@ namespace UhfSmartWedge.Tests
                 settings.Show();
                 ((TabControl)Find(settings, "tabControl1")).SelectedTab = (TabPage)Find(settings, "switchTabPage");
                 TextBox box = (TextBox)Find(settings, "singleHotKeyTextBox");
+                Button register = (Button)Find(settings, "singleHotKeyRegisterButton");
+                Button unregister = (Button)Find(settings, "singleHotKeyUnregisterButton");
+
+                // The key saved from the last run, given up and registered again as shown.
+                unregister.PerformClick();
+                Assert.True(box.Enabled);
+                register.PerformClick();
+                Assert.False(box.Enabled);
+                Assert.Equal(Saved, program.Get<IHotKeyRegistrar>()["SinglePress"].KeyCombination);
+
+                unregister.PerformClick();
                 program.Get<SettingsViewModel>().SinglePressHotKey.KeyDown(null, new KeyEventArgs(Key));
                 Assert.Equal(Key.ToString(), box.Text);
-                ((Button)Find(settings, "singleHotKeyRegisterButton")).PerformClick();
-                Assert.False(box.Enabled);
-                ((Button)Find(settings, "singleHotKeyUnregisterButton")).PerformClick();
-                Assert.True(box.Enabled);
-                ((Button)Find(settings, "singleHotKeyRegisterButton")).PerformClick();
+                register.PerformClick();
                 ((Button)Find(settings, "okButton")).PerformClick();
             }
 
@@ -144,14 +153,21 @@ namespace UhfSmartWedge.Tests
         [Fact]
         public void TheTriggerStatusShowsEachPress()
         {
-            List<string> statuses = new List<string>();
-            program.Get<TriggerStateViewModel>().PropertyChanged += (sender, e) => statuses.Add(program.Get<TriggerStateViewModel>().TriggerStatus);
-            program.Connect(reader.PortName);
+            List<string> statuses = StatusesOnConnecting();
 
             reader.Press("double");
             Program.WaitUntil(() => statuses.Count == 2);
 
             Assert.Equal(new[] { "Trigger: Double pressed", "Trigger: Released" }, statuses);
+
+            // Enabled when the program starts, the virtual trigger is the one shown, not the reader's.
+            program.Settings.IsTriggerEnabled = true;
+            program.Restart();
+            statuses = StatusesOnConnecting();
+            reader.Press("double");
+            Program.WaitUntil(() => false, 1.5);
+
+            Assert.Empty(statuses);
         }
 
         [Fact]
@@ -210,6 +226,15 @@ namespace UhfSmartWedge.Tests
                 Program.WaitUntil(() => text.Text.Replace("\r", string.Empty).Length >= length);
                 return text.Text.Replace("\r", string.Empty);
             }
+        }
+
+        private List<string> StatusesOnConnecting()
+        {
+            List<string> statuses = new List<string>();
+            TriggerStateViewModel model = program.Get<TriggerStateViewModel>();
+            model.PropertyChanged += (sender, e) => statuses.Add(model.TriggerStatus);
+            program.Connect(reader.PortName);
+            return statuses;
         }
 
         /// <summary>

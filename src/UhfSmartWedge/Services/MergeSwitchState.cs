@@ -31,6 +31,7 @@ namespace UhfSmartWedge.Services
 			this.switchResponder = switchResponder;
             this.triggerSettings = triggerSettings;
 			this.virtualTrigger = virtualTrigger;
+            this.isVirtualTriggerEnabled = triggerSettings.IsTriggerEnabled;
 
             // Handlers stay subscribed for the lifetime of the sources; nothing here unsubscribes.
             this.switchResponder.SwitchStateChanged += OnRealTriggerChange;

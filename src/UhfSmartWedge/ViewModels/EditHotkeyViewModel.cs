@@ -38,6 +38,7 @@ namespace UhfSmartWedge.ViewModels
                 IsKeyValid = true;
                 IsKeyRegistered = true;
                 TextBoxText = alreadyRegistered.KeyCombination.ToString();
+                keyToRegister = alreadyRegistered.KeyCombination;
             }
 
             // This call is needed even when no key is registered. The setters refresh only on an

@@ -199,7 +199,10 @@ namespace UhfSmartWedge.Views
             LinkLabel linkLabel = sender as LinkLabel;
             linkLabel.Links[0].Visited = true;
             // The command is given no parameter.
-            this.settingsViewModel.ShowSettingsLocationCommand.Execute(null);
+            if (this.settingsViewModel != null)
+            {
+                this.settingsViewModel.ShowSettingsLocationCommand.Execute(null);
+            }
         }
 
         /// <summary>
