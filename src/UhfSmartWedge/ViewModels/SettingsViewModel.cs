@@ -179,7 +179,7 @@ namespace UhfSmartWedge.ViewModels
         /// <summary>
         /// Writes the values from the control to the settings and reader.
         /// </summary>
-        public void WriteVales()
+        public void WriteValues()
         {
             // The children write into the shared settings first. The reader options below are then
             // taken from the same child models.
@@ -227,7 +227,7 @@ namespace UhfSmartWedge.ViewModels
         /// </summary>
         private void ExecuteApplyChanges()
         {
-            WriteVales();
+            WriteValues();
         }
 
         /// <summary>
@@ -250,8 +250,6 @@ namespace UhfSmartWedge.ViewModels
             // message is shown instead.
             if (Directory.Exists(cfgPath))
             {
-                System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo();
-                startInfo.Arguments = cfgPath;
                 // Starting a directory path opens it in the Windows shell's folder view.
                 System.Diagnostics.Process.Start(cfgPath);
             }
