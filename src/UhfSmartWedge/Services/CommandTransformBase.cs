@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using TechnologySolutions.Rfid.AsciiProtocol.Commands;
 using TechnologySolutions.Rfid.AsciiProtocol;
 using UhfSmartWedge.Entities;
@@ -59,10 +58,6 @@ namespace UhfSmartWedge.Services
 		/// <param name="headerTerminator">Header and/or terminator text to be sent to the keyboard.</param>
         protected void Output(string data, HeaderTerminator headerTerminator)
         {
-            // This string combines the header, encoded data and terminator but is never sent; the
-            // wedge calls below produce the output.
-            string transformed = string.Format( CultureInfo.InvariantCulture, "{0}{1}{2}", headerTerminator.Header, WedgeService.EncodeForSendKeys( data ), headerTerminator.Terminator );
-
             // Header and terminator go through Append while the tag or barcode data goes through
             // AppendAsIs, so only the configured header and terminator text is interpreted.
             wedge.Append( headerTerminator.Header );
