@@ -21,7 +21,7 @@ namespace UhfSmartWedge.ViewModels
 
             // Each announced error is added on a new line, so Messages collects every error since
             // construction; nothing here clears it.
-            this.listener.Announced += (senderr, e) =>
+            this.listener.Announced += (sender, e) =>
             {
                 // The first message is stored as it is, so the text never starts with a blank
                 // line.

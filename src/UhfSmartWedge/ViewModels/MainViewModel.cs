@@ -24,9 +24,9 @@ namespace UhfSmartWedge.ViewModels
 		/// <param name="triggerSettings">The trigger settings.</param>
 		/// <param name="wedge">The wedge.</param>
 		/// <exception cref="System.ArgumentNullException">
-		/// autoConnectSetttings
+		/// autoConnectSettings
 		/// or
-		/// dupliacateCheck
+		/// duplicateCheck
 		/// or
 		/// readerState
 		/// or
@@ -36,8 +36,8 @@ namespace UhfSmartWedge.ViewModels
 		/// </exception>
         public MainViewModel(IAutoConnectSettings autoConnectSettings, IDuplicateCheck duplicateCheck, IReaderState readerState, ITriggerSettings triggerSettings,IKeyboardWedge wedge)
         {
-            if (autoConnectSettings == null) throw new ArgumentNullException("autoConnectSetttings");
-            if(duplicateCheck == null) throw new ArgumentNullException("dupliacateCheck");
+            if (autoConnectSettings == null) throw new ArgumentNullException("autoConnectSettings");
+            if(duplicateCheck == null) throw new ArgumentNullException("duplicateCheck");
             if(readerState == null) throw new ArgumentNullException("readerState");
             if (triggerSettings == null) throw new ArgumentNullException("triggerSettings");
 			if (wedge == null) throw new ArgumentNullException("wedge");
