@@ -103,7 +103,7 @@ namespace UhfSmartWedge.Views
             this.singleHotKeyUnregisterButton = new System.Windows.Forms.Button();
             this.singleHotKeyRegisterButton = new System.Windows.Forms.Button();
             this.saveDuplicateCacheOnResetCheckBox = new System.Windows.Forms.CheckBox();
-            this.duplicteLabel = new System.Windows.Forms.Label();
+            this.duplicatesLabel = new System.Windows.Forms.Label();
             this.duplicatesComboBox = new System.Windows.Forms.ComboBox();
             this.virtualTriggerGroupBox = new System.Windows.Forms.GroupBox();
             this.intervalNumericUpDown = new System.Windows.Forms.NumericUpDown();
@@ -827,7 +827,7 @@ namespace UhfSmartWedge.Views
             // 
             this.switchTabPage.Controls.Add(this.hotKeyGroupBox);
             this.switchTabPage.Controls.Add(this.saveDuplicateCacheOnResetCheckBox);
-            this.switchTabPage.Controls.Add(this.duplicteLabel);
+            this.switchTabPage.Controls.Add(this.duplicatesLabel);
             this.switchTabPage.Controls.Add(this.duplicatesComboBox);
             this.switchTabPage.Controls.Add(this.virtualTriggerGroupBox);
             this.switchTabPage.Controls.Add(this.doublePressLabel);
@@ -902,14 +902,14 @@ namespace UhfSmartWedge.Views
         "of the cache is triggered");
             this.saveDuplicateCacheOnResetCheckBox.UseVisualStyleBackColor = true;
             // 
-            // duplicteLabel
+            // duplicatesLabel
             // 
-            this.duplicteLabel.AutoSize = true;
-            this.duplicteLabel.Location = new System.Drawing.Point(21, 264);
-            this.duplicteLabel.Name = "duplicteLabel";
-            this.duplicteLabel.Size = new System.Drawing.Size(57, 13);
-            this.duplicteLabel.TabIndex = 6;
-            this.duplicteLabel.Text = "Duplicates";
+            this.duplicatesLabel.AutoSize = true;
+            this.duplicatesLabel.Location = new System.Drawing.Point(21, 264);
+            this.duplicatesLabel.Name = "duplicatesLabel";
+            this.duplicatesLabel.Size = new System.Drawing.Size(57, 13);
+            this.duplicatesLabel.TabIndex = 6;
+            this.duplicatesLabel.Text = "Duplicates";
             // 
             // duplicatesComboBox
             // 
@@ -1365,7 +1365,7 @@ namespace UhfSmartWedge.Views
         private System.Windows.Forms.Label accessPasswordLabel;
         private System.Windows.Forms.TextBox readAccessPasswordTextBox;
         private System.Windows.Forms.ComboBox duplicatesComboBox;
-        private System.Windows.Forms.Label duplicteLabel;
+        private System.Windows.Forms.Label duplicatesLabel;
         private System.Windows.Forms.TabPage connectionTabPage;
         private System.Windows.Forms.CheckBox autoConnectCheckBox;
         private System.Windows.Forms.CheckBox autoConnectMinimiseCheckBox;
